@@ -61,7 +61,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Data
         }
 
         /// <remarks/>
-        internal virtual void PersistWithChildren(Application application)
+        internal virtual void PersistWithChildren(Agilent.OpenLab.SharedServices.Application application)
         {
             base.PersistWithChildren();
             if ((this.Role != null))

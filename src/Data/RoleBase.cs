@@ -140,7 +140,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Data
             return role;
         }
 
-        internal virtual void PersistWithChildren(Application application, PermissionLink[] permissionLinks)
+        internal virtual void PersistWithChildren(Agilent.OpenLab.SharedServices.Application application, PermissionLink[] permissionLinks)
         {
             base.PersistWithChildren();
             if (permissionLinks != null)

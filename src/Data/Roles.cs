@@ -53,7 +53,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Data
             base.PersistWithChildren();
             if ((this.Role != null))
             {
-                Application application;
+                Agilent.OpenLab.SharedServices.Application application;
                 foreach (Role role in this.Role)
                 {
                     foreach (RoleApplicationLink link in role.Permissions.Application)
