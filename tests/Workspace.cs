@@ -28,6 +28,8 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Tests
             File.Copy(Path.Combine(ProgramFolder, "SharedServicesStore.xml"), StorePath);
             Environment.SetEnvironmentVariable("SHAREDSERVICES_STORE", StorePath);
             Directory.SetCurrentDirectory(Folder);
+            Program.connection = null;
+            Program.application = null;
         }
 
         internal string StorePath
@@ -94,6 +96,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Tests
         {
             Directory.SetCurrentDirectory(ProgramFolder);
             Environment.SetEnvironmentVariable("SHAREDSERVICES_STORE", null);
+            Environment.SetEnvironmentVariable("SHAREDSERVICES_SERVERS", null);
             Directory.Delete(Folder, true);
         }
 
