@@ -313,7 +313,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.driverDataGridView.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             this.driverDataGridView.RowHeadersVisible = false;
             this.driverDataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
-            this.driverDataGridView.RowTemplate.Height = 17;
+            this.driverDataGridView.RowTemplate.Height = 20;
             this.driverDataGridView.RowTemplate.ReadOnly = true;
             this.driverDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.driverDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -384,7 +384,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.applicationDataGridView.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             this.applicationDataGridView.RowHeadersVisible = false;
             this.applicationDataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
-            this.applicationDataGridView.RowTemplate.Height = 17;
+            this.applicationDataGridView.RowTemplate.Height = 20;
             this.applicationDataGridView.RowTemplate.ReadOnly = true;
             this.applicationDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.applicationDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -492,7 +492,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.instrumentDataGridView.Name = "instrumentDataGridView";
             this.instrumentDataGridView.ReadOnly = true;
             this.instrumentDataGridView.RowHeadersVisible = false;
-            this.instrumentDataGridView.RowTemplate.Height = 17;
+            this.instrumentDataGridView.RowTemplate.Height = 20;
             this.instrumentDataGridView.RowTemplate.ReadOnly = true;
             this.instrumentDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.instrumentDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -590,7 +590,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.controllerDataGridView.Name = "controllerDataGridView";
             this.controllerDataGridView.ReadOnly = true;
             this.controllerDataGridView.RowHeadersVisible = false;
-            this.controllerDataGridView.RowTemplate.Height = 17;
+            this.controllerDataGridView.RowTemplate.Height = 20;
             this.controllerDataGridView.RowTemplate.ReadOnly = true;
             this.controllerDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.controllerDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -710,7 +710,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.permissionDataGridView.Name = "permissionDataGridView";
             this.permissionDataGridView.ReadOnly = true;
             this.permissionDataGridView.RowHeadersVisible = false;
-            this.permissionDataGridView.RowTemplate.Height = 17;
+            this.permissionDataGridView.RowTemplate.Height = 20;
             this.permissionDataGridView.RowTemplate.ReadOnly = true;
             this.permissionDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.permissionDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -788,7 +788,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.roleDataGridView.Name = "roleDataGridView";
             this.roleDataGridView.ReadOnly = true;
             this.roleDataGridView.RowHeadersVisible = false;
-            this.roleDataGridView.RowTemplate.Height = 17;
+            this.roleDataGridView.RowTemplate.Height = 20;
             this.roleDataGridView.RowTemplate.ReadOnly = true;
             this.roleDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.roleDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -858,7 +858,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.projectDataGridView.Name = "projectDataGridView";
             this.projectDataGridView.ReadOnly = true;
             this.projectDataGridView.RowHeadersVisible = false;
-            this.projectDataGridView.RowTemplate.Height = 17;
+            this.projectDataGridView.RowTemplate.Height = 20;
             this.projectDataGridView.RowTemplate.ReadOnly = true;
             this.projectDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.projectDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -934,7 +934,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
             this.userDataGridView.Name = "userDataGridView";
             this.userDataGridView.ReadOnly = true;
             this.userDataGridView.RowHeadersVisible = false;
-            this.userDataGridView.RowTemplate.Height = 17;
+            this.userDataGridView.RowTemplate.Height = 20;
             this.userDataGridView.RowTemplate.ReadOnly = true;
             this.userDataGridView.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.False;
             this.userDataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
