@@ -170,6 +170,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
 
         private void driversRemoveButton_Click(object sender, EventArgs e)
         {
+            RemoveSelectedDriver(driversListBox);
         }
 
         /// <summary>
@@ -1321,6 +1322,17 @@ namespace Agilent.ChemStation.Tools.OLDataManager
         {
             Program.RemoveController(listBox.Text);
             UpdateControllerList();
+        }
+
+        private void RemoveSelectedDriver(ListBox listBox)
+        {
+            InstrumentDriver driver = Data.InstrumentTypes.GetItemByDisplayName(listBox.Text);
+            if (driver != null)
+            {
+                Console.WriteLine("...removing instrument type \"" + driver.Name + "\"...");
+                driver.Delete();
+            }
+            UpdateDriverList();
         }
 
         private static void RemoveSelectedInstrument(ListBox listBox)
