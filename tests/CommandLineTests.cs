@@ -124,6 +124,18 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Tests
         }
 
         [Fact]
+        public void LocalFailsWhenTheServerHasNoControllerLicenseLeft()
+        {
+            using (Workspace workspace = new Workspace())
+            {
+                File.WriteAllText(workspace.StorePath, File.ReadAllText(workspace.StorePath).Replace("ControllerLicenses=\"10\"", "ControllerLicenses=\"1\""));
+
+                Assert.Equal(ReturnCode.NotEnoughLicenses, workspace.RunAsAdmin("/Local:LABPC").ExitCode);
+                Assert.Null(Controller(workspace, "LABPC"));
+            }
+        }
+
+        [Fact]
         public void RemoteAddsTheBuiltInInstrumentUsersWithEncryptedPasswords()
         {
             using (Workspace workspace = new Workspace())
