@@ -65,12 +65,12 @@ namespace Agilent.OpenLab.SharedServices
         public User CurrentUser { get; private set; }
         public ConnectionState State { get; private set; }
 
-        public ApplicationService Applications { get { return new ApplicationService(store); } }
-        public DriverService Drivers { get { return new DriverService(store); } }
-        public ControllerService Controllers { get { return new ControllerService(store); } }
-        public InstrumentService Instruments { get { return new InstrumentService(store); } }
-        public ProjectService Projects { get { return new ProjectService(store); } }
-        public SecurityService Security { get { return new SecurityService(store); } }
+        public Services Applications { get { return new Services(store); } }
+        public Services Drivers { get { return new Services(store); } }
+        public Services Controllers { get { return new Services(store); } }
+        public Services Instruments { get { return new Services(store); } }
+        public Services Projects { get { return new Services(store); } }
+        public Services Security { get { return new Services(store); } }
 
         public void Close()
         {
@@ -84,11 +84,14 @@ namespace Agilent.OpenLab.SharedServices
         }
     }
 
-    public class ApplicationService
+    /// <summary>
+    /// What the server serves: each of the connection's services hands out this store's items.
+    /// </summary>
+    public class Services
     {
         private readonly Store store;
 
-        internal ApplicationService(Store store)
+        internal Services(Store store)
         {
             this.store = store;
         }
@@ -105,45 +108,15 @@ namespace Agilent.OpenLab.SharedServices
                 throw new ApplicationNotFoundException("Application \"" + uniqueKey + "\" not found.");
             return application;
         }
-    }
-
-    public class DriverService
-    {
-        private readonly Store store;
-
-        internal DriverService(Store store)
-        {
-            this.store = store;
-        }
 
         public IEnumerable<InstrumentDriver> GetAllDrivers()
         {
             return store.items.OfType<InstrumentDriver>().ToList();
         }
-    }
-
-    public class ControllerService
-    {
-        private readonly Store store;
-
-        internal ControllerService(Store store)
-        {
-            this.store = store;
-        }
 
         public IEnumerable<InstrumentController> GetAllControllers()
         {
             return store.items.OfType<InstrumentController>().ToList();
-        }
-    }
-
-    public class InstrumentService
-    {
-        private readonly Store store;
-
-        internal InstrumentService(Store store)
-        {
-            this.store = store;
         }
 
         public IEnumerable<InstrumentInfo> GetAllInstrumentsInfo()
@@ -155,16 +128,6 @@ namespace Agilent.OpenLab.SharedServices
         {
             return store.items.OfType<Instrument>().First(i => i.Id == id);
         }
-    }
-
-    public class ProjectService
-    {
-        private readonly Store store;
-
-        internal ProjectService(Store store)
-        {
-            this.store = store;
-        }
 
         public IEnumerable<ProjectInfo> GetAllProjectsInfo()
         {
@@ -174,16 +137,6 @@ namespace Agilent.OpenLab.SharedServices
         public Project GetProject(int id)
         {
             return store.items.OfType<Project>().First(p => p.Id == id);
-        }
-    }
-
-    public class SecurityService
-    {
-        private readonly Store store;
-
-        internal SecurityService(Store store)
-        {
-            this.store = store;
         }
 
         public IEnumerable<Role> GetAllRoles()
