@@ -97,6 +97,14 @@ namespace Agilent.OpenLab.SharedServices
             items.Remove(item);
             foreach (Role role in items.OfType<Role>())
                 role.Permissions.Remove(item as Permission);
+            foreach (InstrumentController controller in items.OfType<InstrumentController>())
+            {
+                controller.InstalledApplications.Remove(item as Application);
+                controller.InstalledDrivers.Remove(item as InstrumentDriver);
+            }
+            if (item is Application)
+                foreach (Project project in items.OfType<Project>())
+                    project.Applications.Keys.Remove(((Application)item).UniqueKey);
             Save();
         }
 

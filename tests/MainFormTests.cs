@@ -149,6 +149,11 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Tests
                     Assert.Equal(new[] { "ChemStation" }, Items(form, "applicationsListBox"));
                     Assert.DoesNotContain(workspace.Connect().Applications.All, a => a.UniqueKey == "tracker");
                 }
+                using (MainForm form = LogOn())
+                {
+                    Assert.Contains("Applications=", Details(form, "controllerDataGridView"));
+                    Assert.Contains("Applications=<none>", Details(form, "projectDataGridView"));
+                }
             }
         }
 
@@ -181,6 +186,17 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Tests
                     Click(form, "driversAddAllButton");
 
                     Assert.Equal(new[] { "CE", "GC", "LC" }, Items(form, "driversListBox"));
+
+                    Select(form, "applicationsListBox", "Sample Tracker");
+                    Select(form, "driversListBox", "Balance");
+                    Click(form, "driversRemoveButton");
+
+                    Assert.Empty(Items(form, "driversListBox"));
+                }
+                using (MainForm form = LogOn())
+                {
+                    Assert.Contains("Instrument types=", Details(form, "controllerDataGridView"));
+                    Assert.Contains("Applications=Sample Tracker", Details(form, "projectDataGridView"));
                 }
             }
         }
