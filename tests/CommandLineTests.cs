@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Agilent.OpenLab.SharedServices;
 using Agilent.OpenLab.SharedServices.Security;
 using Xunit;
@@ -75,7 +76,9 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Tests
             {
                 workspace.RunAsAdmin("/Add");
                 string data = File.ReadAllText(Path.Combine(workspace.Folder, Program.ConfigFileName));
-                workspace.Write("next.xml", data.Replace("B.04.03", "B.05.01").Replace("cs_ce", "cs_ms"));
+                // The next version's global role holds only general permissions, no application link.
+                workspace.Write("next.xml", Regex.Replace(data, "<Application UniqueKey=\"cs\">[\\s\\S]*?</Application>", "")
+                    .Replace("ChemStation Lab Manager", "ChemStation Auditor").Replace("B.04.03", "B.05.01").Replace("cs_ce", "cs_ms"));
                 workspace.Write("plain.xml", data.Replace(" Version=\"B.04.03\"", "").Replace("cs_ce", "cs_uv"));
 
                 Assert.Equal(ReturnCode.NoError, workspace.RunAsAdmin("/Add:next.xml").ExitCode);
@@ -84,6 +87,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Tests
                 Connection connection = workspace.Connect();
                 Assert.Equal("B.05.01", Attribute(connection.Applications.Find("cs"), Program.CSInstrumentTypesVersion_AttributeName));
                 Assert.Equal(5, connection.Drivers.GetAllDrivers().Count(d => d.UniqueKey.StartsWith("cs_")));
+                Assert.Equal(new[] { "Project_View" }, Keys(connection.Security.GetAllRoles().Single(r => r.Name == "ChemStation Auditor").Permissions));
             }
         }
 

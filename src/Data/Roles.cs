@@ -56,10 +56,13 @@ namespace Agilent.ChemStation.Tools.OLDataManager.Data
                 Agilent.OpenLab.SharedServices.Application application;
                 foreach (Role role in this.Role)
                 {
-                    foreach (RoleApplicationLink link in role.Permissions.Application)
+                    if (role.Permissions.Application != null)
                     {
-                        application = SharedServices.Connection.Applications.Find(link.UniqueKey);
-                        role.PersistWithChildren(application, link.Permission);
+                        foreach (RoleApplicationLink link in role.Permissions.Application)
+                        {
+                            application = SharedServices.Connection.Applications.Find(link.UniqueKey);
+                            role.PersistWithChildren(application, link.Permission);
+                        }
                     }
                     role.PersistWithChildren(null, role.Permissions.Permission);
                 }
