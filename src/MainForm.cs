@@ -80,6 +80,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
         /// </summary>
         private void logonButton_Click(object sender, EventArgs e)
         {
+            var originalCursor = Cursor;
             try
             {
                 toolStripStatusLabel1.Text = "Connecting to " + logonUrlTextBox.Text + "...";
@@ -92,7 +93,6 @@ namespace Agilent.ChemStation.Tools.OLDataManager
 
                 // The form stays disabled with a wait cursor while the lists load, so user input
                 // cannot trigger handlers against half-filled lists.
-                var originalCursor = Cursor;
                 Cursor = Cursors.WaitCursor;
                 Enabled = false;
                 // Each node property builds and caches its subtree on first access by querying the
@@ -121,13 +121,16 @@ namespace Agilent.ChemStation.Tools.OLDataManager
                 logonTableLayoutPanel.Visible = false;
                 tabControl.Visible = true;
                 splitContainer1.Visible = true;
-                Enabled = true;
-                Cursor = originalCursor;
             }
             catch (LogOnFailedException exception)
             {
                 toolStripStatusLabel1.Text = "Not connected";
                 MessageBox.Show(exception.Message, Properties.Resources.Error_MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                Enabled = true;
+                Cursor = originalCursor;
             }
         }
 
@@ -1037,7 +1040,7 @@ namespace Agilent.ChemStation.Tools.OLDataManager
                     // Though usually we can get the IpHostEntry OK, we sometimes don't (e.g. if the remote PC is off).
                     catch (System.Net.Sockets.SocketException)
                     {
-                        networkLocationShorthand = "   (local";
+                        networkLocationShorthand = "   (remote";
                     }
                     if (controller.CanBeControlledRemotely)
                     {
@@ -1107,7 +1110,6 @@ namespace Agilent.ChemStation.Tools.OLDataManager
                 // culture.
                 AddDataGridViewRow(dataGridView, Properties.Resources.ID_RowName, role.Id.ToString(CultureInfo.InvariantCulture));
                 AddDataGridViewRow(dataGridView, Properties.Resources.Name_RowName, role.Name);
-                AddDataGridViewRow(dataGridView, Properties.Resources.Description_RowName, role.Description != null ? role.Description : Properties.Resources.DetailsNone);
                 AddDataGridViewRow(dataGridView, Properties.Resources.Description_RowName, role.Description != null ? role.Description : Properties.Resources.DetailsNone);
                 AddDataGridViewRow(dataGridView, Properties.Resources.IsReadOnly_RowName, role.IsReadOnly ? Properties.Resources.Yes : Properties.Resources.No);
                 AddDataGridViewRow(dataGridView, Properties.Resources.Type_RowName, role.Type.ToString());

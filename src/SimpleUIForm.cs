@@ -708,7 +708,9 @@ namespace Agilent.ChemStation.Tools.OLDataManager
                 }
             }
             catch
-            {}
+            {
+                _selectedData = null;
+            }
         }
 
         void ApplicationVersionLabelClick(object sender, EventArgs e)
